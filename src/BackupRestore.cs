@@ -298,7 +298,7 @@ namespace ProfileBackup
              
                 // The last piece of the split path is the file name, which is kept unchanged in
                 // the target folder.
-                string[] FromArray = FromFilePath.Split("\\".ToCharArray());
+                string[] FromArray = FromFilePath.Split("\\/".ToCharArray());
                 int i = FromArray.Length;
                 string ToFilePath = ToDirPath + "\\" + FromArray.GetValue(i - 1);
 
@@ -331,7 +331,7 @@ namespace ProfileBackup
             if (ProfileFolders.Length == 0) { CopyFiles(FromDirPath, ToDirPath); return; }
             foreach (string FromPath in ProfileFolders)
             {
-                string[] FromArray = FromPath.Split("\\".ToCharArray());
+                string[] FromArray = FromPath.Split("\\/".ToCharArray());
                 string ProfileFolder = FromArray[FromArray.Length - 1];
                 string ToPath = ToDirPath + "\\" + ProfileFolder;
                 if (!Directory.Exists(ToPath))
@@ -383,9 +383,9 @@ namespace ProfileBackup
         private void updateProgress(string FromFilePath)
         {
             Progress.Increment(1);
-            string filename = FromFilePath.Substring(FromFilePath.LastIndexOf("\\"));
-            string foldername = FromFilePath.Substring(FromFilePath.Substring(0, FromFilePath.LastIndexOf(filename)).LastIndexOf("\\"));
-            FromFilePath = foldername + filename;
+            string filename = FromFilePath.Substring(FromFilePath.LastIndexOfAny("\\/".ToCharArray()));
+            string foldername = FromFilePath.Substring(FromFilePath.Substring(0, FromFilePath.LastIndexOf(filename)).LastIndexOfAny("\\/".ToCharArray()));
+            FromFilePath = foldername;
             ProgressLabel.Text = "Copying: C:\\.." + FromFilePath;
             // This lets the form repaint the bar and label during the copy, which runs on the UI
             // thread.
