@@ -76,8 +76,7 @@ namespace ProfileBackup
         {
             if (IsInstalled("gaim"))
             {
-                // A running app is skipped without setting ErrorOccurred, so the summary can still
-                // report success.
+                // A running app is skipped; IsRunning marks the run as failed.
                 if (IsRunning("gaim")) { return; }
 
                 string ProfilePath = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "\\.gaim";
@@ -104,6 +103,7 @@ namespace ProfileBackup
                 // An empty name means Profiles.ini or its folder was not found.
                 if (ProfilePath == "")
                 {
+                    ErrorOccurred = true;
                     MessageBox.Show("An Error Occurred. Please open and close Thunderbird, then try again.", "No Profile Exists", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return;
                 }
@@ -131,6 +131,7 @@ namespace ProfileBackup
                 string ProfilePath = GetProfileFolderName(AppDataPath);
                 if (ProfilePath == "")
                 {
+                    ErrorOccurred = true;
                     MessageBox.Show("An Error Occurred. Please open and close Firefox, then try again.", "No Profile Exists", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return;
                 }
@@ -202,9 +203,9 @@ namespace ProfileBackup
             switch (appName)
             {
                 case "firefox":
-                    return Directory.Exists(RestoreLocation.Text + "\\Firefox");
+                    return Directory.Exists(RestoreLocation.Text + "\\Firefox") && Directory.GetDirectories(RestoreLocation.Text + "\\Firefox").Length > 0;
                 case "thunderbird":
-                    return Directory.Exists(RestoreLocation.Text + "\\Thunderbird");
+                    return Directory.Exists(RestoreLocation.Text + "\\Thunderbird") && Directory.GetDirectories(RestoreLocation.Text + "\\Thunderbird").Length > 0;
                 case "gaim":
                     return Directory.Exists(RestoreLocation.Text + "\\.gaim");
                 default:
@@ -242,10 +243,10 @@ namespace ProfileBackup
 
                 Random RandomNum = new Random();
                 // Next(99) yields 0 to 98, so the new folder is named with one of 99 suffixes. If
-                // a folder with that name already exists, it is reused and the copied files
-                // overwrite its contents.
+                // a folder with that name already exists, digits are added until the name is new.
                 string ProfileFolderName = "WelveVio.Net_RestoredProfile_" + RandomNum.Next(99).ToString();
-                if (!Directory.Exists(AppDataPath + "\\" + ProfileFolderName)) { Directory.CreateDirectory(AppDataPath + "\\" + ProfileFolderName); }
+                while (Directory.Exists(AppDataPath + "\\" + ProfileFolderName)) { ProfileFolderName += RandomNum.Next(10).ToString(); }
+                Directory.CreateDirectory(AppDataPath + "\\" + ProfileFolderName);
 
                 CopyFiles(BackupPath, AppDataPath + "\\" + ProfileFolderName);
                 CopyProfileContents(BackupPath, AppDataPath + "\\" + ProfileFolderName);
@@ -271,10 +272,11 @@ namespace ProfileBackup
                 string BackupPath = Directory.GetDirectories(RestoreLocation.Text + "\\Firefox")[0];
 
                 Random RandomNum = new Random();
-                // Next(99) yields 0 to 98. An existing folder with the same name is reused and its
-                // files are overwritten.
+                // Next(99) yields 0 to 98. Digits are added to the name of an existing folder
+                // until the name is new.
                 string ProfileFolderName = "WelveVio.Net_RestoredProfile_" + RandomNum.Next(99).ToString();
-                if (!Directory.Exists(AppDataPath + "\\" + ProfileFolderName)) { Directory.CreateDirectory(AppDataPath + "\\" + ProfileFolderName); }
+                while (Directory.Exists(AppDataPath + "\\" + ProfileFolderName)) { ProfileFolderName += RandomNum.Next(10).ToString(); }
+                Directory.CreateDirectory(AppDataPath + "\\" + ProfileFolderName);
 
                 CopyFiles(BackupPath, AppDataPath + "\\" + ProfileFolderName);
                 CopyProfileContents(BackupPath, AppDataPath + "\\" + ProfileFolderName);
@@ -426,9 +428,9 @@ namespace ProfileBackup
                 int index = GetProfileNumber(temp);
                 string profile = Convert.ToString(index);
 
-                // The new section is appended after the existing ones and marked Default=1.
-                // Earlier sections are left as they are, so an older Default=1 line can still be
-                // present above it.
+                // The new section is appended after the existing ones and marked Default=1, and
+                // an older Default=1 line is switched to 0 so that only the new one is default.
+                temp = temp.Replace("Default=1", "Default=0");
                 temp += "[Profile" + profile + "]\r\nName=WelveVio.Net_RestoredProfile" +
                         "\r\nIsRelative=1\r\nPath=Profiles/" + ProfileID + "\r\nDefault=1\r\n\r\n";
 
@@ -534,6 +536,7 @@ namespace ProfileBackup
                 if (process.ToString().IndexOf(processName) > -1)
                 {
                     string toUpper = processName.Substring(0, 1).ToUpper() + processName.Substring(1);
+                    ErrorOccurred = true;
                     MessageBox.Show(toUpper + " must be closed before it is backed up.", "Close " + toUpper, MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return true;
                 }
@@ -543,14 +546,14 @@ namespace ProfileBackup
 
         private void BackupBrowseButton_Click(object sender, EventArgs e)
         {
-            BackupFolderBrowser.ShowDialog();
-            BackupLocation.Text = BackupFolderBrowser.SelectedPath;
+            if (BackupFolderBrowser.ShowDialog() == DialogResult.OK)
+            { BackupLocation.Text = BackupFolderBrowser.SelectedPath; }
         }
 
         private void RestoreBrowseButton_Click(object sender, EventArgs e)
         {
-            RestoreFolderBrowser.ShowDialog();
-            RestoreLocation.Text = RestoreFolderBrowser.SelectedPath;
+            if (RestoreFolderBrowser.ShowDialog() == DialogResult.OK)
+            { RestoreLocation.Text = RestoreFolderBrowser.SelectedPath; }
         }
 
         private void aboutBackzillaNetToolStripMenuItem_Click(object sender, EventArgs e)

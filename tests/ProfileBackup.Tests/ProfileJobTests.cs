@@ -2,6 +2,8 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
 using Xunit;
 
 namespace ProfileBackup.Tests
@@ -99,7 +101,7 @@ namespace ProfileBackup.Tests
             string folder = Path.GetFileName(Directory.GetDirectories(Path.Combine(app, "Profiles"), "WelveVio.Net_RestoredProfile_*").Single());
             AssertCopied(backup, Path.Combine(app, "Profiles", folder), files);
             string section = "[Profile" + number + "]\r\nName=WelveVio.Net_RestoredProfile\r\nIsRelative=1\r\nPath=Profiles/" + folder + "\r\nDefault=1\r\n\r\n";
-            Assert.Equal((iniBefore + section).Replace("StartWithLastProfile=0", "StartWithLastProfile=1"), Read(app, "Profiles.ini"));
+            Assert.Equal((iniBefore.Replace("Default=1", "Default=0") + section).Replace("StartWithLastProfile=0", "StartWithLastProfile=1"), Read(app, "Profiles.ini"));
             Assert.Equal(iniBefore, Read(app, "Profiles.bak"));
         }
 
@@ -135,6 +137,9 @@ namespace ProfileBackup.Tests
 
                 Ui.Write(Path.Combine(Firefox, "Profiles.ini"), FirefoxIni);
                 Directory.CreateDirectory(Path.Combine(Firefox, "Profiles"));
+                Directory.CreateDirectory(Path.Combine(Thunderbird, "Profiles"));
+                // The backup above left its Firefox and Thunderbird folders empty.
+                Assert.Equal(new[] { "Wrong Location Specified.", "Wrong Location Specified.", "" }, Restore(form, Backups, "thunderRestoreCheck"));
                 Ui.Check(form, "undoFirefoxCheck");
                 Assert.Equal(new[] { "" }, Ui.Click(form, "undobutton"));
                 Assert.Equal(FirefoxIni, Read(Firefox, "Profiles.ini"));
@@ -157,7 +162,11 @@ namespace ProfileBackup.Tests
                         Assert.Equal(new[] { "Close Firefox" }, captions);
                         Ui.Check(form, "firefoxCheck");
                         form.Controls["BackupLocation"].Text = To;
-                        Assert.Equal(new[] { "Close Firefox", "" }, Ui.Click(form, "BackupButton"));
+                        string message = null;
+                        // Mono's message box keeps its text in the field msgbox_text.
+                        Assert.Equal(new[] { "Close Firefox", "" }, Ui.Modals(((Button)form.Controls["BackupButton"]).PerformClick,
+                            f => { message = (string)f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f); f.Close(); }));
+                        Assert.StartsWith("An error occurred.", message);
                         Assert.Empty(Directory.GetFileSystemEntries(Path.Combine(Backups, "Firefox")));
                     }
                 }
