@@ -99,20 +99,20 @@ namespace ProfileBackup
                 if (IsRunning("thunderbird")) { return; }
 
                 string AppDataPath = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "\\Thunderbird";
-                string ProfilePath = GetProfileFolderName(AppDataPath);
+                string ProfileFolderName = GetProfileFolderName(AppDataPath);
                 // An empty name means Profiles.ini or its folder was not found.
-                if (ProfilePath == "")
+                if (ProfileFolderName == "")
                 {
                     ErrorOccurred = true;
                     MessageBox.Show("An Error Occurred. Please open and close Thunderbird, then try again.", "No Profile Exists", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return;
                 }
 
-                if (!Directory.Exists(BackupFolder + "\\Thunderbird\\" + ProfilePath))
-                { Directory.CreateDirectory(BackupFolder + "\\Thunderbird\\" + ProfilePath); }
+                if (!Directory.Exists(BackupFolder + "\\Thunderbird\\" + ProfileFolderName))
+                { Directory.CreateDirectory(BackupFolder + "\\Thunderbird\\" + ProfileFolderName); }
 
-                CopyFiles(AppDataPath + "\\Profiles\\" + ProfilePath, BackupFolder + "\\Thunderbird\\" + ProfilePath);
-                CopyProfileContents(AppDataPath + "\\Profiles\\" + ProfilePath, BackupFolder + "\\Thunderbird\\" + ProfilePath);
+                CopyFiles(AppDataPath + "\\Profiles\\" + ProfileFolderName, BackupFolder + "\\Thunderbird\\" + ProfileFolderName);
+                CopyProfileContents(AppDataPath + "\\Profiles\\" + ProfileFolderName, BackupFolder + "\\Thunderbird\\" + ProfileFolderName);
             }
             else
             {
@@ -128,19 +128,19 @@ namespace ProfileBackup
                 if (IsRunning("firefox")) { return; }
 
                 string AppDataPath = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "\\Mozilla\\Firefox";
-                string ProfilePath = GetProfileFolderName(AppDataPath);
-                if (ProfilePath == "")
+                string ProfileFolderName = GetProfileFolderName(AppDataPath);
+                if (ProfileFolderName == "")
                 {
                     ErrorOccurred = true;
                     MessageBox.Show("An Error Occurred. Please open and close Firefox, then try again.", "No Profile Exists", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return;
                 }
 
-                if (!Directory.Exists(BackupFolder + "\\Firefox\\" + ProfilePath))
-                { Directory.CreateDirectory(BackupFolder + "\\Firefox\\" + ProfilePath); }
+                if (!Directory.Exists(BackupFolder + "\\Firefox\\" + ProfileFolderName))
+                { Directory.CreateDirectory(BackupFolder + "\\Firefox\\" + ProfileFolderName); }
                 
-                CopyFiles(AppDataPath + "\\Profiles\\" + ProfilePath, BackupFolder + "\\Firefox\\" + ProfilePath);
-                CopyProfileContents(AppDataPath + "\\Profiles\\" + ProfilePath, BackupFolder + "\\Firefox\\" + ProfilePath);
+                CopyFiles(AppDataPath + "\\Profiles\\" + ProfileFolderName, BackupFolder + "\\Firefox\\" + ProfileFolderName);
+                CopyProfileContents(AppDataPath + "\\Profiles\\" + ProfileFolderName, BackupFolder + "\\Firefox\\" + ProfileFolderName);
             }
             else
             {
@@ -444,23 +444,23 @@ namespace ProfileBackup
             }
         }
 
-        private int GetProfileNumber(string reader)
+        private int GetProfileNumber(string IniText)
         {
             // This takes the highest-placed section, not the highest number. For example, with
             // "[Profile0]" followed by "[Profile3]", it finds "[Profile3]", the slice from index 8
             // up to "]" is "3", and the result is 4.
-            int NumBeforeNewIndex = reader.LastIndexOf("[Profile");
-            reader = reader.Substring(NumBeforeNewIndex);
-            int BracketIndex = reader.IndexOf("]");
+            int NumBeforeNewIndex = IniText.LastIndexOf("[Profile");
+            IniText = IniText.Substring(NumBeforeNewIndex);
+            int BracketIndex = IniText.IndexOf("]");
             // The 8 is the length of "[Profile", so only the digits between it and "]" are left.
-            reader = reader.Substring(8, BracketIndex - 8);
-            return Convert.ToInt32(reader) + 1;
+            IniText = IniText.Substring(8, BracketIndex - 8);
+            return Convert.ToInt32(IniText) + 1;
         }
 
-        private void CreateProfileIniBackup(string reader, string AppDataPath) 
+        private void CreateProfileIniBackup(string IniText, string AppDataPath) 
         {
             StreamWriter backup = new StreamWriter(AppDataPath + "\\Profiles.bak");
-            backup.Write(reader);
+            backup.Write(IniText);
             backup.Close();
             backup.Dispose();
         }
@@ -535,9 +535,9 @@ namespace ProfileBackup
                 // box is shown on every match, including the startup check.
                 if (process.ToString().IndexOf(processName) > -1)
                 {
-                    string toUpper = processName.Substring(0, 1).ToUpper() + processName.Substring(1);
+                    string AppTitle = processName.Substring(0, 1).ToUpper() + processName.Substring(1);
                     ErrorOccurred = true;
-                    MessageBox.Show(toUpper + " must be closed before it is backed up.", "Close " + toUpper, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    MessageBox.Show(AppTitle + " must be closed before it is backed up.", "Close " + AppTitle, MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return true;
                 }
             }
