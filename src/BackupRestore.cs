@@ -209,7 +209,7 @@ namespace ProfileBackup
                 case "gaim":
                     return Directory.Exists(RestoreLocation.Text + "\\.gaim");
                 default:
-                    return (false);
+                    return false;
             }
         }
 
@@ -301,8 +301,7 @@ namespace ProfileBackup
                 // The last piece of the split path is the file name, which is kept unchanged in
                 // the target folder.
                 string[] FromArray = FromFilePath.Split("\\/".ToCharArray());
-                int i = FromArray.Length;
-                string ToFilePath = ToDirPath + "\\" + FromArray.GetValue(i - 1);
+                string ToFilePath = ToDirPath + "\\" + FromArray[FromArray.Length - 1];
 
                 if (File.Exists(ToFilePath))
                 {
@@ -387,8 +386,7 @@ namespace ProfileBackup
             Progress.Increment(1);
             string filename = FromFilePath.Substring(FromFilePath.LastIndexOfAny("\\/".ToCharArray()));
             string foldername = FromFilePath.Substring(FromFilePath.Substring(0, FromFilePath.LastIndexOf(filename)).LastIndexOfAny("\\/".ToCharArray()));
-            FromFilePath = foldername;
-            ProgressLabel.Text = "Copying: C:\\.." + FromFilePath;
+            ProgressLabel.Text = "Copying: C:\\.." + foldername;
             // This lets the form repaint the bar and label during the copy, which runs on the UI
             // thread.
             Application.DoEvents();
@@ -414,7 +412,6 @@ namespace ProfileBackup
             // reach the folder that holds Profiles.ini. For example,
             // "...\Mozilla\Firefox\Profiles" becomes "...\Mozilla\Firefox".
             AppDataPath = AppDataPath.Substring(0, AppDataPath.LastIndexOf("\\"));
-            string ProfileID = ProfileFolderName;
             if (Directory.Exists(AppDataPath + "\\Profiles") && File.Exists(AppDataPath + "\\Profiles.ini"))
             {
                 StreamReader reader = new StreamReader(AppDataPath + "\\Profiles.ini");
@@ -426,13 +423,12 @@ namespace ProfileBackup
                 CreateProfileIniBackup(temp, AppDataPath);
 
                 int index = GetProfileNumber(temp);
-                string profile = Convert.ToString(index);
 
                 // The new section is appended after the existing ones and marked Default=1, and
                 // an older Default=1 line is switched to 0 so that only the new one is default.
                 temp = temp.Replace("Default=1", "Default=0");
-                temp += "[Profile" + profile + "]\r\nName=WelveVio.Net_RestoredProfile" +
-                        "\r\nIsRelative=1\r\nPath=Profiles/" + ProfileID + "\r\nDefault=1\r\n\r\n";
+                temp += "[Profile" + index + "]\r\nName=WelveVio.Net_RestoredProfile" +
+                        "\r\nIsRelative=1\r\nPath=Profiles/" + ProfileFolderName + "\r\nDefault=1\r\n\r\n";
 
                 // This only switches a flag that is already written as 0. If the line is absent,
                 // no flag is added.
