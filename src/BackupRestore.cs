@@ -474,7 +474,7 @@ namespace ProfileBackup
                 if (temp.IndexOf("Default=1") > -1) 
                 { DefaultIndex = temp.LastIndexOf("Default=1"); }
                 else
-                { DefaultIndex = temp.Remove(temp.LastIndexOf("\r")).Length - 1; } // DefaultIndex is end of temp minus last line (e.g. "/r/nlastline")
+                { DefaultIndex = temp.LastIndexOf("\r") - 1; } // DefaultIndex is end of temp minus last line (e.g. "/r/nlastline")
                 temp = temp.Substring(0, DefaultIndex);
 
                 int LastProfIndex = temp.LastIndexOf("[Profile");
